@@ -1,0 +1,10 @@
+namespace GoogleMobileAds.Api {
+    public enum AdPosition {
+        Top,
+        Bottom,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight
+    }
+}

@@ -1,0 +1,255 @@
+using UnityEngine.EventSystems;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class EventTriggerSetUp : MonoBehaviour {
+	
+	public Graphic UI_Element,UI_Element1,UI_Element2,UI_Element3,camUI_Element;
+	private EventTrigger eventTrigger;
+	public GameObject go;
+	[SerializeField]
+	void Start () {
+		int carId = PlayerPrefs.GetInt("car_seleted");
+		
+		if (carId==0) {
+			go= GameObject.Find("final Suv 1");
+		}else if(carId==1){
+			go= GameObject.Find("fianl suv 2");
+		}else if(carId==2){
+			go= GameObject.Find("3rd fianl Suv");
+		}else if(carId==3){
+			go= GameObject.Find("car 4 final");
+		}else if(carId==4){
+			go= GameObject.Find("car 5 suv final");
+		}else if(carId==5){
+			go = GameObject.Find("car Suv final 6");
+		}else{
+			
+			go= GameObject.Find("");
+		} 
+		eventTrigger = gameObject.GetComponent<EventTrigger>();
+		InitEventsSystem(); 
+		InitEventsSystem1();	
+		InitEventsSystem3();
+		InitEventsSystem4();
+		InitEventsSystem5();
+	}
+	/*
+	 * accl up down
+	 */
+	private void InitEventsSystem() {
+		//register pointer down IEvent
+		EventTrigger trigger = UI_Element.gameObject.GetComponent<EventTrigger>();
+		if (trigger == null) {
+			trigger = UI_Element.gameObject.AddComponent<EventTrigger>();
+		}
+		if (trigger.delegates == null) {
+			trigger.delegates = new System.Collections.Generic.List<EventTrigger.Entry>();
+		}
+		EventTrigger.Entry entry = new EventTrigger.Entry();
+		
+		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickAcc);
+		callback.AddListener(_PointerClick);
+		
+		entry.eventID = EventTriggerType.PointerDown;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+		
+		//register pointer up IEvent
+		
+		entry = new EventTrigger.Entry();
+		
+		callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickOffAcc);
+		callback.AddListener(_PointerClick1);
+		
+		entry.eventID = EventTriggerType.PointerUp;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+	}
+	/*
+	 *  brack
+	 */
+	private void InitEventsSystem1() {
+		//register pointer down IEvent
+		EventTrigger trigger = UI_Element1.gameObject.GetComponent<EventTrigger>();
+		if (trigger == null) {
+			trigger = UI_Element1.gameObject.AddComponent<EventTrigger>();
+		}
+		if (trigger.delegates == null) {
+			trigger.delegates = new System.Collections.Generic.List<EventTrigger.Entry>();
+		}
+		EventTrigger.Entry entry = new EventTrigger.Entry();
+		
+		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickBrack);
+		callback.AddListener(_PointerClick);
+		
+		entry.eventID = EventTriggerType.PointerDown;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+		
+		//register pointer up IEvent
+		
+		entry = new EventTrigger.Entry();
+		
+		callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickOffBrack);
+		callback.AddListener(_PointerClick1);
+		
+		entry.eventID = EventTriggerType.PointerUp;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+	}
+	/*
+	 * left down
+	 */
+	private void InitEventsSystem3() {
+		//register pointer down IEvent
+		EventTrigger trigger = UI_Element2.gameObject.GetComponent<EventTrigger>();
+		if (trigger == null) {
+			trigger = UI_Element2.gameObject.AddComponent<EventTrigger>();
+		}
+		if (trigger.delegates == null) {
+			trigger.delegates = new System.Collections.Generic.List<EventTrigger.Entry>();
+		}
+		EventTrigger.Entry entry = new EventTrigger.Entry();
+		
+		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerDownLeft);
+		callback.AddListener(_PointerClick);
+		
+		entry.eventID = EventTriggerType.PointerDown;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+		
+		//register pointer up IEvent
+		
+		entry = new EventTrigger.Entry();
+		
+		callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerUpLeft);
+		callback.AddListener(_PointerClick1);
+		
+		entry.eventID = EventTriggerType.PointerUp;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+	}
+	/*
+	 * rightDown
+	 */
+	private void InitEventsSystem4() {
+		//register pointer down IEvent
+		EventTrigger trigger = UI_Element3.gameObject.GetComponent<EventTrigger>();
+		if (trigger == null) {
+			trigger = UI_Element3.gameObject.AddComponent<EventTrigger>();
+		}
+		if (trigger.delegates == null) {
+			trigger.delegates = new System.Collections.Generic.List<EventTrigger.Entry>();
+		}
+		EventTrigger.Entry entry = new EventTrigger.Entry();
+		
+		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerDownRight);
+		callback.AddListener(_PointerClick);
+		
+		entry.eventID = EventTriggerType.PointerDown;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+		
+		//register pointer up IEvent
+		
+		entry = new EventTrigger.Entry();
+		
+		callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerUpRight);
+		callback.AddListener(_PointerClick1);
+		
+		entry.eventID = EventTriggerType.PointerUp;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+	}
+	/*
+	 * camera click
+	 */
+	private void InitEventsSystem5() {
+		//register pointer click IEvent
+		EventTrigger trigger = camUI_Element.gameObject.GetComponent<EventTrigger>();
+		if (trigger == null) {
+			trigger = camUI_Element.gameObject.AddComponent<EventTrigger>();
+		}
+		if (trigger.delegates == null) {
+			trigger.delegates = new System.Collections.Generic.List<EventTrigger.Entry>();
+		}
+		EventTrigger.Entry entry = new EventTrigger.Entry();
+		
+		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
+		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(cameraClick);
+		callback.AddListener(_PointerClick);
+		
+		entry.eventID = EventTriggerType.PointerClick;
+		
+		entry.callback = callback;
+		
+		trigger.delegates.Add(entry);
+	}
+	public void pointerClickBrack(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.touchDownBack();
+	}
+	public void pointerClickOffBrack(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.touchUpBack();
+	}
+	public void pointerClickAcc(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.touchDownForword();
+	}
+	public void pointerClickOffAcc(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.touchUpForword();
+	}
+	
+	public void ResetTruck(BaseEventData eventData)
+	{
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+	}
+	public void pointerDownLeft(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.leftDown();
+	}
+	public void pointerUpLeft(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.leftUp();
+	}
+	
+	public void pointerDownRight(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.rightDown();
+	}
+	public void pointerUpRight(BaseEventData eventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.rightUp();
+	}
+	public void cameraClick(BaseEventData eveeventData){
+		CarDriver TmpScript = go.GetComponent<CarDriver>();
+		TmpScript.CameraClick();
+	}
+}

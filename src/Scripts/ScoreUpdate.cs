@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ScoreUpdate : MonoBehaviour
+{
+	void Start ()
+	{
+	}
+	
+	void Update ()
+	{
+	}
+}
