@@ -604,7 +604,6 @@ public class checkPointScript : MonoBehaviour {
 			else if(c.countCheckPointPlayer <11 && (c.countCheckPointPlayer + c.countCheckPointEnemy) == 16){
 				
 
-				levelUpValueSet ();
 				levelFaildMenu.enabled = true;		
 				setLevelFaildScore("16");
 				mainMenu.enabled = false;
@@ -969,7 +968,6 @@ public class checkPointScript : MonoBehaviour {
 			
 			else if(c.countCheckPointPlayer <21 && (c.countCheckPointPlayer + c.countCheckPointEnemy) == 35){
 				
-				levelUpValueSet ();
 				levelFaildMenu.enabled = true;
 				
 				setLevelFaildScore("35");

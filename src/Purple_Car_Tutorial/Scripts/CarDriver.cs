@@ -411,6 +411,9 @@ private WheelFrictionCurve FrontleftCorve;
 
 int control=PlayerPrefs.GetInt("control123");
 if (control==1){
+			currentsteer=Input.acceleration.x*lowspeedSteer;
+			leftCheck=currentsteer<0;
+			rightCheck=currentsteer>0;
 			if (leftCheck) {
 					speedFactor=rigidbody.velocity.magnitude/topSpeed;
 					currentsteer1=currentsteer;

@@ -327,6 +327,19 @@ public class activeSuv : MonoBehaviour {
 
 		}
 
+		//PLAYER AND OPPONENTS
+
+		GameObject[] cars = {SUV11, SUV12, SUV13, SUV14, SUV15, SUV16};
+		for (int i = 0; i < cars.Length; i++)
+		{
+			cars[i].tag = (i == car_seleted) ? "Player" : "Enemy";
+			cars[i].GetComponent<CarDriver>().enabled = (i == car_seleted);
+			if (i < 5)
+			{
+				((Behaviour)cars[i].GetComponent("EnemyCar" + (i + 1))).enabled = (i != car_seleted);
+			}
+		}
+
 	}
 	public void activeCheckPoint()
 	{
