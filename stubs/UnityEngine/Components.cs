@@ -99,7 +99,7 @@ namespace UnityEngine
 		{
 			try
 			{
-				using (HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
+				using (HttpClient client = new HttpClient())
 					client.GetAsync(url).Result.EnsureSuccessStatusCode();
 			}
 			catch (Exception e)

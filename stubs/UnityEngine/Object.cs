@@ -74,6 +74,7 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
+		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
