@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -123,7 +124,7 @@ public class MenuTests : GameTest
 			using (TcpClient client = proxy.AcceptTcpClient())
 			{
 				NetworkStream stream = client.GetStream();
-				stream.Read(new byte[4096], 0, 4096);
+				new StreamReader(stream).ReadLine();
 				byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
 				stream.Write(reply, 0, reply.Length);
 			}
