@@ -19,7 +19,14 @@ public static class Program
 		while ((line = Console.ReadLine()) != null)
 		{
 			string[] words = Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
-			if (words.Length > 0 && !words[0].StartsWith("#")) Run(words);
+			try
+			{
+				if (words.Length > 0 && !words[0].StartsWith("#")) Run(words);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("cannot do " + line.Trim() + ": " + e.Message);
+			}
 		}
 		PlayerPrefs.Save();
 	}
