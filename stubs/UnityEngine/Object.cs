@@ -63,7 +63,7 @@ namespace UnityEngine
 		public static GameObject Find(string name)
 		{
 			GameObject found = name.Contains("/")
-				? Transform.FindPath(all.Select(g => g.transform).Where(t => !t.parent), name.TrimStart('/'))?.gameObject
+				? Transform.FindFromRoots(name.TrimStart('/'))?.gameObject
 				: all.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 			return found && found.activeInHierarchy ? found : null;
 		}
@@ -151,11 +151,16 @@ namespace UnityEngine
 		public Transform Find(string path)
 		{
 			return path.StartsWith("/")
-				? FindPath(GameObject.all.Select(g => g.transform).Where(t => !t.parent), path.Substring(1))
+				? FindFromRoots(path.Substring(1))
 				: FindPath(children, path);
 		}
 
-		internal static Transform FindPath(IEnumerable<Transform> level, string path)
+		internal static Transform FindFromRoots(string path)
+		{
+			return FindPath(GameObject.all.Select(g => g.transform).Where(t => !t.parent), path);
+		}
+
+		static Transform FindPath(IEnumerable<Transform> level, string path)
 		{
 			Transform found = null;
 			foreach (string part in path.Split('/'))
