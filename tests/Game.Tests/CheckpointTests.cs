@@ -83,7 +83,7 @@ public class CheckpointTests : GameTest
 	{
 		Race(0, 1);
 		activeSuv race = Get<activeSuv>("Main Camera");
-		int previous = 0;
+		int previous = race.previous;
 		for (int i = 0; i < 300; i++)
 		{
 			race.activeCheckPoint();
