@@ -111,6 +111,12 @@ public class RaceTests : GameTest
 		Assert.Equal((0f, 20000f), (rear.motorTorque, rear.brakeTorque));
 		Assert.Equal(0.04f, rear.forwardFriction.stiffness);
 		Assert.Equal(0.08f, rear.sidewaysFriction.stiffness);
+
+		// In button mode too, the grip comes back once space is let go.
+		PlayerPrefs.SetInt("control123", 0);
+		Host.Keys.Remove("space");
+		Frames();
+		Assert.Equal((1f, 1f), (rear.forwardFriction.stiffness, rear.sidewaysFriction.stiffness));
 	}
 
 	[Fact]

@@ -338,7 +338,7 @@ private WheelFrictionCurve FrontleftCorve;
 		if (Physics.Raycast (FrontRightWheel.transform.position, -FrontRightWheel.transform.up, out point1, FrontRightWheel.radius + FrontRightWheel.suspensionDistance)) {
 			point2=point1.point + FrontRightWheel.transform.up * (FrontRightWheel.radius  );
 		} else {
-			point2=FrontRightWheel.transform.position - RearLeftWheel.transform.up * RearLeftWheel.suspensionDistance;
+			point2=FrontRightWheel.transform.position - FrontRightWheel.transform.up * FrontRightWheel.suspensionDistance;
 		}
 		FR.transform.position=point2;
 
@@ -347,7 +347,7 @@ private WheelFrictionCurve FrontleftCorve;
 		if (Physics.Raycast (RearRightWheel.transform.position, -RearRightWheel.transform.up, out point1, RearRightWheel.radius + RearRightWheel.suspensionDistance)) {
 			point2=point1.point + RearRightWheel.transform.up * (RearRightWheel.radius );
 		} else {
-			point2=RearRightWheel.transform.position - RearLeftWheel.transform.up * RearLeftWheel.suspensionDistance;
+			point2=RearRightWheel.transform.position - RearRightWheel.transform.up * RearRightWheel.suspensionDistance;
 		}
 		RR.transform.position=point2;
 
@@ -389,7 +389,7 @@ private WheelFrictionCurve FrontleftCorve;
 						RearRightWheel.motorTorque=revMaxTroque*-1;
 						RearLeftWheel.brakeTorque=0;
 						RearRightWheel.brakeTorque=0;
-						rb.AddForce(transform.up*(revMaxTroque*-1));
+						rb.AddForce(transform.right*(revMaxTroque*-1));
 						}
 						else{
 						RearLeftWheel.motorTorque=0;
@@ -503,6 +503,9 @@ if (control==1){
 			RearLeftWheel.motorTorque=0;
 			RearRightWheel.motorTorque=0;
 			setSlip(slipForwordFriction,slipSidewayFriction);
+		}
+		else if (control!=1) {
+			setSlip(1,1);
 		}
 	}
 	public void touchDownForword(){
