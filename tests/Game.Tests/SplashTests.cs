@@ -165,11 +165,13 @@ public class SplashTests : GameTest
 		Click("addMaster", "HideBannerAds");
 		Assert.Contains("YYYYYYYYYY: hide the banner", Said());
 		Click("addMaster", "showIV");
+		Assert.Contains("XXXXXXXXXX: destroy the interstitial", Said());
 		Frames(98);
 		Assert.DoesNotContain("show a blank interstitial", Said());
 		Frames(4);
 		Assert.Contains("XXXXXXXXXX: show a blank interstitial", Said());
 		Click("addMaster", "showI");
+		Assert.Contains("ZZZZZZZZZZ: destroy the interstitial", Said());
 		Frames(102);
 		Assert.Contains("ZZZZZZZZZZ: show a blank interstitial", Said());
 	}

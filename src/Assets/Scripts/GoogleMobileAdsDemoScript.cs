@@ -61,6 +61,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	private void RequestInterstitialVideo()
 	{
 		string adUnitIdVideo = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		if (interstitialVideo != null) interstitialVideo.Destroy();
 		interstitialVideo = new InterstitialAd(adUnitIdVideo);
 		
 		// Called when an ad request has successfully loaded.
@@ -107,6 +108,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/ZZZZZZZZZZ";
 		
 		// Create an interstitial.
+		if (interstitial != null) interstitial.Destroy();
 		interstitial = new InterstitialAd(adUnitId);
 		
 		// Called when an ad request has successfully loaded.
