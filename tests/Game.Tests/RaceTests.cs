@@ -231,6 +231,7 @@ public class RaceTests : GameTest
 
 		Click("Main Camera", "pushSoundOnOff");
 		Assert.Equal((1, "volOffIcon"), (PlayerPrefs.GetInt("soundImage"), Get<RawImage>("r1").texture.name));
+		Assert.False(BGSound.Instance.HighAcc.isPlaying);
 		Click("Main Camera", "pushSoundOnOff");
 		Assert.Equal((0, "volOnIcon"), (PlayerPrefs.GetInt("soundImage"), Get<RawImage>("r1").texture.name));
 

@@ -343,7 +343,7 @@ public class activeSuv : MonoBehaviour {
 	}
 	public void activeCheckPoint()
 	{
-		int ransCheck = Random.Range (0, 35);
+		int ransCheck = Random.Range (0, 36);
 		
 		Debug.Log ("No:" + ransCheck);
 		
@@ -435,6 +435,7 @@ public class activeSuv : MonoBehaviour {
 			
 			bg.bgStop();
 			bg.CarEngineStop();
+			bg.StopCarEngineSound();
 			bg.playAreaStop();
 			
 			r1.texture=volOffIcon;
@@ -449,10 +450,10 @@ public class activeSuv : MonoBehaviour {
 			
 			BGSound bg = go.GetComponent<BGSound>();
 			
-			bg.bgPlay();
+			bg.bgStop();
 			bg.BTEffect();
-			bg.CarEngineStop();
-			bg.playAreaStop();
+			bg.StartCarEngineSound();
+			bg.playAreaPlay();
 			
 			r1.texture=volOnIcon;
 			r2.texture=volOnText;
