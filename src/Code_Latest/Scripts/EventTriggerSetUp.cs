@@ -28,16 +28,16 @@ public class EventTriggerSetUp : MonoBehaviour {
 			go= GameObject.Find("");
 		} 
 		eventTrigger = gameObject.GetComponent<EventTrigger>();
-		InitEventsSystem(); 
-		InitEventsSystem1();	
-		InitEventsSystem3();
-		InitEventsSystem4();
-		InitEventsSystem5();
+		InitAccelerateEvents(); 
+		InitBrakeEvents();	
+		InitLeftEvents();
+		InitRightEvents();
+		InitCameraEvents();
 	}
 	/*
 	 * accl up down
 	 */
-	private void InitEventsSystem() {
+	private void InitAccelerateEvents() {
 		//register pointer down IEvent
 		EventTrigger trigger = UI_Element.gameObject.GetComponent<EventTrigger>();
 		if (trigger == null) {
@@ -49,8 +49,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		EventTrigger.Entry entry = new EventTrigger.Entry();
 		
 		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickAcc);
-		callback.AddListener(_PointerClick);
+		callback.AddListener(pointerClickAcc);
 		
 		entry.eventID = EventTriggerType.PointerDown;
 		
@@ -63,8 +62,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		entry = new EventTrigger.Entry();
 		
 		callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickOffAcc);
-		callback.AddListener(_PointerClick1);
+		callback.AddListener(pointerClickOffAcc);
 		
 		entry.eventID = EventTriggerType.PointerUp;
 		
@@ -75,7 +73,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 	/*
 	 *  brack
 	 */
-	private void InitEventsSystem1() {
+	private void InitBrakeEvents() {
 		//register pointer down IEvent
 		EventTrigger trigger = UI_Element1.gameObject.GetComponent<EventTrigger>();
 		if (trigger == null) {
@@ -87,8 +85,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		EventTrigger.Entry entry = new EventTrigger.Entry();
 		
 		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickBrack);
-		callback.AddListener(_PointerClick);
+		callback.AddListener(pointerClickBrack);
 		
 		entry.eventID = EventTriggerType.PointerDown;
 		
@@ -101,8 +98,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		entry = new EventTrigger.Entry();
 		
 		callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerClickOffBrack);
-		callback.AddListener(_PointerClick1);
+		callback.AddListener(pointerClickOffBrack);
 		
 		entry.eventID = EventTriggerType.PointerUp;
 		
@@ -113,7 +109,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 	/*
 	 * left down
 	 */
-	private void InitEventsSystem3() {
+	private void InitLeftEvents() {
 		//register pointer down IEvent
 		EventTrigger trigger = UI_Element2.gameObject.GetComponent<EventTrigger>();
 		if (trigger == null) {
@@ -125,8 +121,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		EventTrigger.Entry entry = new EventTrigger.Entry();
 		
 		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerDownLeft);
-		callback.AddListener(_PointerClick);
+		callback.AddListener(pointerDownLeft);
 		
 		entry.eventID = EventTriggerType.PointerDown;
 		
@@ -139,8 +134,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		entry = new EventTrigger.Entry();
 		
 		callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerUpLeft);
-		callback.AddListener(_PointerClick1);
+		callback.AddListener(pointerUpLeft);
 		
 		entry.eventID = EventTriggerType.PointerUp;
 		
@@ -151,7 +145,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 	/*
 	 * rightDown
 	 */
-	private void InitEventsSystem4() {
+	private void InitRightEvents() {
 		//register pointer down IEvent
 		EventTrigger trigger = UI_Element3.gameObject.GetComponent<EventTrigger>();
 		if (trigger == null) {
@@ -163,8 +157,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		EventTrigger.Entry entry = new EventTrigger.Entry();
 		
 		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(pointerDownRight);
-		callback.AddListener(_PointerClick);
+		callback.AddListener(pointerDownRight);
 		
 		entry.eventID = EventTriggerType.PointerDown;
 		
@@ -177,8 +170,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		entry = new EventTrigger.Entry();
 		
 		callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick1 = new UnityEngine.Events.UnityAction<BaseEventData>(pointerUpRight);
-		callback.AddListener(_PointerClick1);
+		callback.AddListener(pointerUpRight);
 		
 		entry.eventID = EventTriggerType.PointerUp;
 		
@@ -189,7 +181,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 	/*
 	 * camera click
 	 */
-	private void InitEventsSystem5() {
+	private void InitCameraEvents() {
 		//register pointer click IEvent
 		EventTrigger trigger = camUI_Element.gameObject.GetComponent<EventTrigger>();
 		if (trigger == null) {
@@ -201,8 +193,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		EventTrigger.Entry entry = new EventTrigger.Entry();
 		
 		EventTrigger.TriggerEvent callback = new EventTrigger.TriggerEvent();
-		UnityEngine.Events.UnityAction<BaseEventData> _PointerClick = new UnityEngine.Events.UnityAction<BaseEventData>(cameraClick);
-		callback.AddListener(_PointerClick);
+		callback.AddListener(cameraClick);
 		
 		entry.eventID = EventTriggerType.PointerClick;
 		
@@ -248,7 +239,7 @@ public class EventTriggerSetUp : MonoBehaviour {
 		CarDriver TmpScript = go.GetComponent<CarDriver>();
 		TmpScript.rightUp();
 	}
-	public void cameraClick(BaseEventData eveeventData){
+	public void cameraClick(BaseEventData eventData){
 		CarDriver TmpScript = go.GetComponent<CarDriver>();
 		TmpScript.CameraClick();
 	}
