@@ -5,7 +5,7 @@ public class BGSound : MonoBehaviour
 	public AudioSource sound1;
 	public AudioSource BTSound;
 	public AudioSource playarea;
-	private bool CheckLiver;
+	private bool CarEngineOn;
 	private static BGSound instance = null;
 	public static BGSound Instance
 	{
@@ -108,13 +108,13 @@ public class BGSound : MonoBehaviour
 
 	public void CarEngineStart()
 	{
-		CheckLiver = true;
+		CarEngineOn = true;
 		
 	}
 
 	public void CarEngineStop()
 	{
-		CheckLiver = false;
+		CarEngineOn = false;
 	}
 
 	public void skiddingOn()
