@@ -315,41 +315,41 @@ private WheelFrictionCurve FrontleftCorve;
 	
 	
 	public void wheelPossision () {
-		RaycastHit point1;
-		Vector3 point2;
-		if (Physics.Raycast (FrontLeftWheel.transform.position, -FrontLeftWheel.transform.up, out point1, FrontLeftWheel.radius + FrontLeftWheel.suspensionDistance)) {
-			point2 = point1.point + FrontLeftWheel.transform.up * (FrontLeftWheel.radius );
+		RaycastHit hit;
+		Vector3 wheelPosition;
+		if (Physics.Raycast (FrontLeftWheel.transform.position, -FrontLeftWheel.transform.up, out hit, FrontLeftWheel.radius + FrontLeftWheel.suspensionDistance)) {
+			wheelPosition = hit.point + FrontLeftWheel.transform.up * (FrontLeftWheel.radius );
 		} else {
 
-			point2 = FrontLeftWheel.transform.position - FrontLeftWheel.transform.up * FrontLeftWheel.suspensionDistance;
+			wheelPosition = FrontLeftWheel.transform.position - FrontLeftWheel.transform.up * FrontLeftWheel.suspensionDistance;
 
 		}
-		FL.transform.position = point2;
+		FL.transform.position = wheelPosition;
 
-		if (Physics.Raycast (RearLeftWheel.transform.position, -RearLeftWheel.transform.up, out point1, RearLeftWheel.radius + RearLeftWheel.suspensionDistance)) {
-			point2 = point1.point + RearLeftWheel.transform.up * (RearLeftWheel.radius );
+		if (Physics.Raycast (RearLeftWheel.transform.position, -RearLeftWheel.transform.up, out hit, RearLeftWheel.radius + RearLeftWheel.suspensionDistance)) {
+			wheelPosition = hit.point + RearLeftWheel.transform.up * (RearLeftWheel.radius );
 		} else {			
-			point2 = RearLeftWheel.transform.position - RearLeftWheel.transform.up * RearLeftWheel.suspensionDistance;			
+			wheelPosition = RearLeftWheel.transform.position - RearLeftWheel.transform.up * RearLeftWheel.suspensionDistance;			
 		}		
-		RL.transform.position = point2;
+		RL.transform.position = wheelPosition;
 
 
 
-		if (Physics.Raycast (FrontRightWheel.transform.position, -FrontRightWheel.transform.up, out point1, FrontRightWheel.radius + FrontRightWheel.suspensionDistance)) {
-			point2=point1.point + FrontRightWheel.transform.up * (FrontRightWheel.radius  );
+		if (Physics.Raycast (FrontRightWheel.transform.position, -FrontRightWheel.transform.up, out hit, FrontRightWheel.radius + FrontRightWheel.suspensionDistance)) {
+			wheelPosition=hit.point + FrontRightWheel.transform.up * (FrontRightWheel.radius  );
 		} else {
-			point2=FrontRightWheel.transform.position - FrontRightWheel.transform.up * FrontRightWheel.suspensionDistance;
+			wheelPosition=FrontRightWheel.transform.position - FrontRightWheel.transform.up * FrontRightWheel.suspensionDistance;
 		}
-		FR.transform.position=point2;
+		FR.transform.position=wheelPosition;
 
 
 
-		if (Physics.Raycast (RearRightWheel.transform.position, -RearRightWheel.transform.up, out point1, RearRightWheel.radius + RearRightWheel.suspensionDistance)) {
-			point2=point1.point + RearRightWheel.transform.up * (RearRightWheel.radius );
+		if (Physics.Raycast (RearRightWheel.transform.position, -RearRightWheel.transform.up, out hit, RearRightWheel.radius + RearRightWheel.suspensionDistance)) {
+			wheelPosition=hit.point + RearRightWheel.transform.up * (RearRightWheel.radius );
 		} else {
-			point2=RearRightWheel.transform.position - RearRightWheel.transform.up * RearRightWheel.suspensionDistance;
+			wheelPosition=RearRightWheel.transform.position - RearRightWheel.transform.up * RearRightWheel.suspensionDistance;
 		}
-		RR.transform.position=point2;
+		RR.transform.position=wheelPosition;
 
 	}
 		

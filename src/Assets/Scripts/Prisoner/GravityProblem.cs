@@ -23,48 +23,48 @@ public class GravityProblem : MonoBehaviour
 	public void wheelPossision()
 	{
 
-		RaycastHit whhel_hit;
-		Vector3 whhel_cast;
+		RaycastHit hit;
+		Vector3 wheelPosition;
 
-		if (Physics.Raycast (FrontLeftWheel.transform.position, -FrontLeftWheel.transform.up, out whhel_hit, FrontLeftWheel.radius +FrontLeftWheel.suspensionDistance)) 
+		if (Physics.Raycast (FrontLeftWheel.transform.position, -FrontLeftWheel.transform.up, out hit, FrontLeftWheel.radius +FrontLeftWheel.suspensionDistance)) 
 		{
-			whhel_cast=whhel_hit.point + FrontLeftWheel.transform.up * FrontLeftWheel.radius;
+			wheelPosition=hit.point + FrontLeftWheel.transform.up * FrontLeftWheel.radius;
 		}
 		else
 		{
-			whhel_cast=FrontLeftWheel.transform.position - FrontLeftWheel.transform.up *FrontLeftWheel.suspensionDistance;
+			wheelPosition=FrontLeftWheel.transform.position - FrontLeftWheel.transform.up *FrontLeftWheel.suspensionDistance;
 		}
-		FL.transform.position = whhel_cast;
+		FL.transform.position = wheelPosition;
 	
-		if (Physics.Raycast (RearLeftWheel.transform.position, -RearLeftWheel.transform.up, out whhel_hit, RearLeftWheel.radius +RearLeftWheel.suspensionDistance)) 
+		if (Physics.Raycast (RearLeftWheel.transform.position, -RearLeftWheel.transform.up, out hit, RearLeftWheel.radius +RearLeftWheel.suspensionDistance)) 
 		{
-			whhel_cast=whhel_hit.point + RearLeftWheel.transform.up * RearLeftWheel.radius;
+			wheelPosition=hit.point + RearLeftWheel.transform.up * RearLeftWheel.radius;
 		}
 		else
 		{
-			whhel_cast=RearLeftWheel.transform.position - RearLeftWheel.transform.up *RearLeftWheel.suspensionDistance;
+			wheelPosition=RearLeftWheel.transform.position - RearLeftWheel.transform.up *RearLeftWheel.suspensionDistance;
 		}
-		RL.transform.position = whhel_cast;
+		RL.transform.position = wheelPosition;
 
-		if (Physics.Raycast (FrontRightWheel.transform.position, -FrontRightWheel.transform.up, out whhel_hit, FrontRightWheel.radius + FrontRightWheel.suspensionDistance)) 
+		if (Physics.Raycast (FrontRightWheel.transform.position, -FrontRightWheel.transform.up, out hit, FrontRightWheel.radius + FrontRightWheel.suspensionDistance)) 
 		{
-			whhel_cast=whhel_hit.point + FrontRightWheel.transform.up * FrontRightWheel.radius;
+			wheelPosition=hit.point + FrontRightWheel.transform.up * FrontRightWheel.radius;
 		}
 		else
 		{
-			whhel_cast=FrontRightWheel.transform.position - FrontRightWheel.transform.up *FrontRightWheel.suspensionDistance;
+			wheelPosition=FrontRightWheel.transform.position - FrontRightWheel.transform.up *FrontRightWheel.suspensionDistance;
 		}
-		FR.transform.position = whhel_cast;
+		FR.transform.position = wheelPosition;
 
-		if (Physics.Raycast (RearRightWheel.transform.position, -RearRightWheel.transform.up, out whhel_hit, RearRightWheel.radius +RearRightWheel.suspensionDistance)) 
+		if (Physics.Raycast (RearRightWheel.transform.position, -RearRightWheel.transform.up, out hit, RearRightWheel.radius +RearRightWheel.suspensionDistance)) 
 		{
-			whhel_cast=whhel_hit.point + RearRightWheel.transform.up * RearRightWheel.radius;
+			wheelPosition=hit.point + RearRightWheel.transform.up * RearRightWheel.radius;
 		}
 		else
 		{
-			whhel_cast=RearRightWheel.transform.position - RearRightWheel.transform.up *RearRightWheel.suspensionDistance;
+			wheelPosition=RearRightWheel.transform.position - RearRightWheel.transform.up *RearRightWheel.suspensionDistance;
 		}
-		RR.transform.position = whhel_cast;
+		RR.transform.position = wheelPosition;
 
     }
 }
