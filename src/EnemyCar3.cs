@@ -120,9 +120,9 @@ public class EnemyCar3 : MonoBehaviour {
 				targetPosZ = target.transform.position.z;
 			}
 			
-			Vector3 target2 = transform.InverseTransformPoint (targetPosX, transform.position.y, targetPosZ);
+			Vector3 localTarget = transform.InverseTransformPoint (targetPosX, transform.position.y, targetPosZ);
 			
-			float steer = maxsteer * (target2.x / target2.magnitude);
+			float steer = maxsteer * (localTarget.x / localTarget.magnitude);
 			
 			if(steer < -6.0f)
 			{

@@ -137,9 +137,9 @@ public class EnemyCar1 : MonoBehaviour
 				go_posx = checkTarget.transform.position.x;
 				go_posz = checkTarget.transform.position.z; 
 			}
-			Vector3 global = transform.InverseTransformPoint(go_posx, transform.position.y, go_posz);
-			float factor_speed = maxsteer * (global.x / global.magnitude);
-			if (factor_speed < -6)
+			Vector3 localTarget = transform.InverseTransformPoint(go_posx, transform.position.y, go_posz);
+			float steer = maxsteer * (localTarget.x / localTarget.magnitude);
+			if (steer < -6)
 			{
 				if (rigidbody.velocity.magnitude > 6)
 				{
@@ -151,7 +151,7 @@ public class EnemyCar1 : MonoBehaviour
 				}
 
 			}
-			else if (factor_speed > 6)
+			else if (steer > 6)
 			{
 				if (rigidbody.velocity.magnitude > 6)
 				{
@@ -166,8 +166,8 @@ public class EnemyCar1 : MonoBehaviour
 			{
 				setSlip(1, 1);
 			}
-			FrontLeftWheel.steerAngle = factor_speed;
-			FrontRightWheel.steerAngle = factor_speed;
+			FrontLeftWheel.steerAngle = steer;
+			FrontRightWheel.steerAngle = steer;
 		}
 	}
 

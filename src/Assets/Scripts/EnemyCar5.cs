@@ -106,26 +106,26 @@ public class EnemyCar5 : MonoBehaviour {
 	}
 	
 	public void getSteer(){
-		GameObject target = GameObject.FindGameObjectWithTag("Player");
-		GameObject target1 = GameObject.FindGameObjectWithTag("checkPoint");
+		GameObject car = GameObject.FindGameObjectWithTag("Player");
+		GameObject target = GameObject.FindGameObjectWithTag("checkPoint");
 		
-		if(target){
-			float newx =0;
-			float newz =0;
-			if(target1){
-				newx = target1.transform.position.x;
-				newz = target1.transform.position.z;
+		if(car){
+			float targetPosX =0;
+			float targetPosZ =0;
+			if(target){
+				targetPosX = target.transform.position.x;
+				targetPosZ = target.transform.position.z;
 			}
-			Vector3 newV = transform.InverseTransformPoint(newx,transform.position.y,newz);
-			float newSteer = maxsteer*(newV.x/newV.magnitude) ;
-			if(newSteer < -6){
+			Vector3 localTarget = transform.InverseTransformPoint(targetPosX,transform.position.y,targetPosZ);
+			float steer = maxsteer*(localTarget.x/localTarget.magnitude) ;
+			if(steer < -6){
 				if(rigidbody.velocity.magnitude > 6){
 					setSlip(slipForwordFriction, slipSidewayFriction);
 				}else {
 					setSlip(1,1);
 				}
 				
-			}else if(newSteer > 6 ){
+			}else if(steer > 6 ){
 				if(rigidbody.velocity.magnitude > 6){
 					setSlip(slipForwordFriction, slipSidewayFriction);
 				}else{
@@ -135,8 +135,8 @@ public class EnemyCar5 : MonoBehaviour {
 				setSlip(1,1);
 			}
 			
-			FrontLeftWheel.steerAngle = newSteer;
-			FrontRightWheel.steerAngle = newSteer;
+			FrontLeftWheel.steerAngle = steer;
+			FrontRightWheel.steerAngle = steer;
 		}
 	}
 	
