@@ -548,7 +548,6 @@ if (control==1){
 	rightCheck1=false;
 	}
 	public void CameraClick(){
-  int soundValue=PlayerPrefs.GetInt("sound2");
 		camIndex++;
 		if (camIndex>=3){
 		camIndex=0;
